@@ -21,34 +21,34 @@ namespace ZalvoRia
             {
                 if (rodzajMelle == 2) //MELEE
                 {
-                    if (Player.Character.Weapons.inSlot(WeaponSlot.Melee) == Weapon.KNUCKLE)
+                    if (Player.Character.Weapons.inSlot(WeaponSlot.Melee) == Weapon.Melee_BaseballBat)
                     {
                         // The delayed give with the last argument true makes the already-owned
                         // weapon the current one; the slot check ensures only a weapon already
                         // held in that slot is selected.
-                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.KNUCKLE, 0, true);
+                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.Melee_BaseballBat, 0, true);
                     }
 
-                    else if (Player.Character.Weapons.inSlot(WeaponSlot.Melee) == Weapon.MACHETE)
+                    else if (Player.Character.Weapons.inSlot(WeaponSlot.Melee) == Weapon.Melee_Knife)
                     {
-                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.MACHETE, 0, true);
+                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.Melee_Knife, 0, true);
                     }
 
-                    else if (Player.Character.Weapons.inSlot(WeaponSlot.Melee) == Weapon.BAT)
+                    else if (Player.Character.Weapons.inSlot(WeaponSlot.Melee) == Weapon.Melee_PoolCue)
                     {
-                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.BAT, 0, true);
+                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.Melee_PoolCue, 0, true);
                     }
 
-                    else if (Player.Character.Weapons.inSlot(WeaponSlot.Melee) == Weapon.NIGHTSTICK)
+                    else if (Player.Character.Weapons.inSlot(WeaponSlot.Melee) == Weapon.Episodic_4)
                     {
-                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.NIGHTSTICK, 0, true);
+                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.Episodic_4, 0, true);
                     }
                 }
 
                 else if (rodzajMelle == 1) //UNARMED
                 {
                     // Unarmed is given without a slot check because it needs no owned item.
-                    Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.UNARMED, 0, true);
+                    Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.Unarmed, 0, true);
                 }
             }
 
@@ -58,160 +58,166 @@ namespace ZalvoRia
             if (defaultZapamietaj != zapamietaj)
             {
                 //SNIPER
-                if (zapamietaj == 7)
+                if (zapamietaj == 1)
                 {
-                    if (Player.Character.Weapons.inSlot(WeaponSlot.Sniper) == Weapon.SNIPERRIFLE)
+                    if (Player.Character.Weapons.inSlot(WeaponSlot.Sniper) == Weapon.SniperRifle_Basic)
                     {
-                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.SNIPERRIFLE, 0, true);
+                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.SniperRifle_Basic, 0, true);
                     }
 
-                    if (Player.Character.Weapons.inSlot(WeaponSlot.Sniper) == Weapon.HEAVYSNIPER)
+                    if (Player.Character.Weapons.inSlot(WeaponSlot.Sniper) == Weapon.SniperRifle_M40A1)
                     {
-                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.HEAVYSNIPER, 0, true);
+                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.SniperRifle_M40A1, 0, true);
                     }
 
-                    if (Player.Character.Weapons.inSlot(WeaponSlot.Sniper) == Weapon.MARKSMANRIFLE)
+                    if (Player.Character.Weapons.inSlot(WeaponSlot.Sniper) == Weapon.Episodic_15)
                     {
-                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.MARKSMANRIFLE, 0, true);
-                    }
-
-                    if (Player.Character.Weapons.inSlot(WeaponSlot.Sniper) == Weapon.RAYPISTOL)
-                    {
-                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.RAYPISTOL, 0, true);
+                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.Episodic_15, 0, true);
                     }
                 }
 
-                //SPECIAL
-                else if (zapamietaj == 1)
+                //PARACHUTE
+                else if (zapamietaj == 8)
                 {
-                    if (Player.Character.Weapons.inSlot(WeaponSlot.Special) == Weapon.PARACHUTE)
+                    if (Player.Character.Weapons.inSlot(WeaponSlot.Parachute) == Weapon.Episodic_21)
                     {
                         // The parachute uses the immediate give call, unlike every other category,
                         // which uses the delayed one.
-                        Function.Call("GIVE_WEAPON_TO_CHAR", Player.Character, (int)Weapon.PARACHUTE, 0, true);
-                    }
-
-                    if (Player.Character.Weapons.inSlot(WeaponSlot.Special) == Weapon.FIREEXTINGUISHER)
-                    {
-                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.FIREEXTINGUISHER, 0, true);
-                    }
-
-                    if (Player.Character.Weapons.inSlot(WeaponSlot.Special) == Weapon.BUSTED)
-                    {
-                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.BUSTED, 0, true);
+                        Function.Call("GIVE_WEAPON_TO_CHAR", Player.Character, (int)Weapon.Episodic_21, 0, true);
                     }
                 }
                 //RIFLE
-                else if (zapamietaj == 3)
+                else if (zapamietaj == 0)
                 {
-                    if (Player.Character.Weapons.inSlot(WeaponSlot.Rifle) == Weapon.ASSAULTRIFLE)
+                    if (Player.Character.Weapons.inSlot(WeaponSlot.Rifle) == Weapon.Rifle_AK47)
                     {
-                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.ASSAULTRIFLE, 0, true);
+                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.Rifle_AK47, 0, true);
                     }
 
-                    if (Player.Character.Weapons.inSlot(WeaponSlot.Rifle) == Weapon.CARBINERIFLE)
+                    if (Player.Character.Weapons.inSlot(WeaponSlot.Rifle) == Weapon.Rifle_M4)
                     {
-                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.CARBINERIFLE, 0, true);
+                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.Rifle_M4, 0, true);
                     }
 
-                    if (Player.Character.Weapons.inSlot(WeaponSlot.Rifle) == Weapon.COMPACTRIFLE)
+                    if (Player.Character.Weapons.inSlot(WeaponSlot.Rifle) == Weapon.Episodic_14)
                     {
-                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.COMPACTRIFLE, 0, true);
-                    }
-
-                    if (Player.Character.Weapons.inSlot(WeaponSlot.Rifle) == Weapon.ADVANCEDRIFLE)
-                    {
-                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.ADVANCEDRIFLE, 0, true);
-                    }
-
-                    if (Player.Character.Weapons.inSlot(WeaponSlot.Rifle) == Weapon.BULLPUPRIFLE)
-                    {
-                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.BULLPUPRIFLE, 0, true);
+                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.Episodic_14, 0, true);
                     }
                 }
                 //SHOTGUN
-                else if (zapamietaj == 4)
+                else if (zapamietaj == 3)
                 {
-                    if (Player.Character.Weapons.inSlot(WeaponSlot.Shotgun) == Weapon.PUMPSHOTGUN)
+                    if (Player.Character.Weapons.inSlot(WeaponSlot.Shotgun) == Weapon.Shotgun_Basic)
                     {
-                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.PUMPSHOTGUN, 0, true);
+                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.Shotgun_Basic, 0, true);
                     }
 
-                    if (Player.Character.Weapons.inSlot(WeaponSlot.Shotgun) == Weapon.SAWEDOFFSHOTGUN || Player.Character.Weapons.inSlot(WeaponSlot.Shotgun) == Weapon.SAWEDOFFSHOTGUN)
+                    if (Player.Character.Weapons.inSlot(WeaponSlot.Shotgun) == Weapon.Shotgun_Baretta)
                     {
-                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.SAWEDOFFSHOTGUN, 0, true);
+                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.Shotgun_Baretta, 0, true);
+                    }
+
+                    if (Player.Character.Weapons.inSlot(WeaponSlot.Shotgun) == Weapon.Episodic_11)
+                    {
+                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.Episodic_11, 0, true);
+                    }
+
+                    if (Player.Character.Weapons.inSlot(WeaponSlot.Shotgun) == Weapon.Episodic_10)
+                    {
+                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.Episodic_10, 0, true);
+                    }
+
+                    if (Player.Character.Weapons.inSlot(WeaponSlot.Shotgun) == Weapon.Episodic_2)
+                    {
+                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.Episodic_2, 0, true);
+                    }
+
+                    if (Player.Character.Weapons.inSlot(WeaponSlot.Shotgun) == Weapon.Episodic_6)
+                    {
+                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.Episodic_6, 0, true);
                     }
                 }
                 //SMG
-                else if (zapamietaj == 5)
+                else if (zapamietaj == 7)
                 {
-                    if (Player.Character.Weapons.inSlot(WeaponSlot.SMG) == Weapon.MICROSMG)
+                    if (Player.Character.Weapons.inSlot(WeaponSlot.SMG) == Weapon.SMG_MP5)
                     {
-                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.MICROSMG, 0, true);
+                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.SMG_MP5, 0, true);
                     }
 
-                    if (Player.Character.Weapons.inSlot(WeaponSlot.SMG) == Weapon.MACHINEPISTOL)
+                    if (Player.Character.Weapons.inSlot(WeaponSlot.SMG) == Weapon.SMG_Uzi)
                     {
-                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.MACHINEPISTOL, 0, true);
+                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.SMG_Uzi, 0, true);
                     }
 
-                    if (Player.Character.Weapons.inSlot(WeaponSlot.SMG) == Weapon.MINISMG)
+                    if (Player.Character.Weapons.inSlot(WeaponSlot.SMG) == Weapon.Episodic_12)
                     {
-                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.MINISMG, 0, true);
+                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.Episodic_12, 0, true);
                     }
 
-                    if (Player.Character.Weapons.inSlot(WeaponSlot.SMG) == Weapon.SMG)
+                    if (Player.Character.Weapons.inSlot(WeaponSlot.SMG) == Weapon.Episodic_13)
                     {
-                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.SMG, 0, true);
+                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.Episodic_13, 0, true);
                     }
                 }
                 //HEAVY
-                else if (zapamietaj == 6)
+                else if (zapamietaj == 4)
                 {
-                    if (Player.Character.Weapons.inSlot(WeaponSlot.Heavy) == Weapon.GRENADELAUNCHER)
+                    if (Player.Character.Weapons.inSlot(WeaponSlot.Heavy) == Weapon.Heavy_RocketLauncher)
                     {
-                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.GRENADELAUNCHER, 0, true);
+                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.Heavy_RocketLauncher, 0, true);
                     }
 
-                    if (Player.Character.Weapons.inSlot(WeaponSlot.Heavy) == Weapon.MINIGUN)
+                    if (Player.Character.Weapons.inSlot(WeaponSlot.Heavy) == Weapon.Episodic_1)
                     {
-                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.MINIGUN, 0, true);
-                    }
-
-                    if (Player.Character.Weapons.inSlot(WeaponSlot.Heavy) == Weapon.ROCKETLAUNCHER)
-                    {
-                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.ROCKETLAUNCHER, 0, true);
-                    }
-
-                    if (Player.Character.Weapons.inSlot(WeaponSlot.Heavy) == Weapon.RPG)
-                    {
-                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.RPG, 0, true);
+                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.Episodic_1, 0, true);
                     }
                 }
                 //THROWN
-                else if (zapamietaj == 0)
+                else if (zapamietaj == 5)
                 {
-                    if (Player.Character.Weapons.inSlot(WeaponSlot.Thrown) == Weapon.GRENADE)
+                    if (Player.Character.Weapons.inSlot(WeaponSlot.Thrown) == Weapon.Thrown_Grenade)
                     {
-                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.GRENADE, 0, true);
+                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.Thrown_Grenade, 0, true);
                     }
 
-                    if (Player.Character.Weapons.inSlot(WeaponSlot.Thrown) == Weapon.STICKYBOMB)
+                    if (Player.Character.Weapons.inSlot(WeaponSlot.Thrown) == Weapon.Thrown_Molotov)
                     {
-                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.STICKYBOMB, 0, true);
+                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.Thrown_Molotov, 0, true);
                     }
 
-                    if (Player.Character.Weapons.inSlot(WeaponSlot.Thrown) == Weapon.PROXMINE)
+                    if (Player.Character.Weapons.inSlot(WeaponSlot.Thrown) == Weapon.Episodic_16)
                     {
-                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.PROXMINE, 0, true);
+                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.Episodic_16, 0, true);
+                    }
+
+                    if (Player.Character.Weapons.inSlot(WeaponSlot.Thrown) == Weapon.Episodic_8)
+                    {
+                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.Episodic_8, 0, true);
                     }
                 }
-                //PETROLCAN
-                else if (zapamietaj == 8)
+                //HANDGUN
+                else if (zapamietaj == 6)
                 {
-                    // The petrol can is selected from the inventory rather than given, so nothing
-                    // happens when it is not owned.
-                    Player.Character.Weapons.Select(Player.Character.Weapons.FromType(Weapon.PETROLCAN));
+                    if (Player.Character.Weapons.inSlot(WeaponSlot.Handgun) == Weapon.Handgun_Glock)
+                    {
+                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.Handgun_Glock, 0, true);
+                    }
+
+                    if (Player.Character.Weapons.inSlot(WeaponSlot.Handgun) == Weapon.Handgun_DesertEagle)
+                    {
+                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.Handgun_DesertEagle, 0, true);
+                    }
+
+                    if (Player.Character.Weapons.inSlot(WeaponSlot.Handgun) == Weapon.Episodic_9)
+                    {
+                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.Episodic_9, 0, true);
+                    }
+
+                    if (Player.Character.Weapons.inSlot(WeaponSlot.Handgun) == Weapon.Episodic_7)
+                    {
+                        Function.Call("GIVE_DELAYED_WEAPON_TO_CHAR", Player.Character, (int)Weapon.Episodic_7, 0, true);
+                    }
                 }
             }
 
@@ -223,12 +229,10 @@ namespace ZalvoRia
 
                 // Unarmed is never dropped, so an empty-handed drop request falls through to the
                 // sound and restore steps.
-                if (weaponToDrop != Weapon.UNARMED)
+                if (weaponToDrop != Weapon.Unarmed)
                 {
-                    // Only the knuckle test uses the held weapon; the machete and bat tests read
-                    // the melee slot, so owning either of those also resets rodzajMelle to 1 when
-                    // any weapon is dropped.
-                    if (weaponToDrop == Weapon.KNUCKLE || Player.Character.Weapons.inSlot(WeaponSlot.Melee) == Weapon.MACHETE || Player.Character.Weapons.inSlot(WeaponSlot.Melee) == Weapon.BAT)
+                    // A dropped melee weapon leaves the fist as the melee type.
+                    if (weaponToDrop == Weapon.Melee_BaseballBat || weaponToDrop == Weapon.Melee_Knife || weaponToDrop == Weapon.Melee_PoolCue || weaponToDrop == Weapon.Episodic_4)
                     {
                         rodzajMelle = 1;
                     }
@@ -288,6 +292,7 @@ namespace ZalvoRia
             // Everything from here on runs on every call, whether or not a weapon was given or
             // dropped, so the menu state, HUD, camera and switching always come back together.
             Switch_ON_OFF = false;
+            withoutHolding = false;
 
             // Native weapon switching is left blocked when disableOldSwitching is set.
             if (!disableOldSwitching)
@@ -343,6 +348,51 @@ namespace ZalvoRia
                 {
                     dropOption = true;
                 }
+            }
+        }
+
+        /// <summary>
+        /// The switch without holding: one call opens the wheel, the next gives the weapon. The mark
+        /// is set before START_MENU, which in a vehicle (ENABLE_SWITCHING_IN_CAR off) calls back here
+        /// at once, and that call gives without opening. In hold mode KeyDown and KeyUp own
+        /// WEAPON_MENU_KEY, so its binding opens nothing there.
+        /// </summary>
+        void Switching_without_hold()
+        {
+            if (withoutHolding)
+            {
+                GIVE_WEAPONS();
+            }
+            else if (!Switch_ON_OFF && (enableSwitchingHud || useMouseWheel || !isKeyPressed(modKey)))
+            {
+                withoutHolding = true;
+                START_MENU();
+                withoutHolding = Switch_ON_OFF;
+            }
+        }
+
+        /// <summary>
+        /// Hold mode: WEAPON_MENU_KEY down opens the wheel once, however long it is held. In a
+        /// vehicle START_MENU hands over to Switching_without_hold, which then gives at once.
+        /// </summary>
+        void Menu_Start(object sender, GTA.KeyEventArgs e)
+        {
+            if (e.Key == modKey && !Switch_ON_OFF)
+            {
+                withoutHolding = true;
+                START_MENU();
+                withoutHolding = false;
+            }
+        }
+
+        /// <summary>
+        /// Hold mode: releasing WEAPON_MENU_KEY gives the highlighted weapon.
+        /// </summary>
+        void Set_Weapon(object sender, GTA.KeyEventArgs e)
+        {
+            if (e.Key == modKey && Switch_ON_OFF)
+            {
+                GIVE_WEAPONS();
             }
         }
 

@@ -1341,7 +1341,7 @@ namespace ZalvoRia
                         return;
                     }
                 }
-                else if (Player.Character.Weapons.inSlot(WeaponSlot.Heavy) == Weapon.Episodic_1)
+                else if (Player.Character.Weapons.inSlot(WeaponSlot.Heavy) == Weapon.Episodic_1 && Game.CurrentEpisode != GameEpisode.TLAD)
                 {
                     e.Graphics.DrawSprite(grenadeL, 0.348f + aspect + widthCalculation, 0.45f, bronWidth, bronHeight, 0f);
                     if (zapamietaj == 4)

@@ -1,5 +1,7 @@
 using System;
+using System.Globalization;
 using System.IO;
+using System.Xml.Linq;
 using GTA;
 using GTA.Native;
 
@@ -485,6 +487,49 @@ namespace ZalvoRia
 			plynnePaski.Tick += Paski100ms;
 			timeoutDynamic.Tick += timeoutDynamicTICK;
 			wheelTimeOut.Tick += TimeOutScroller;
+		}
+
+		/// <summary>
+		/// Reads a texture file. A missing file gives an empty array, so unlike CORNER_BLACK.png it
+		/// does not stop the start.
+		/// </summary>
+		private byte[] loadFile(string path)
+		{
+			return File.Exists(path) ? File.ReadAllBytes(path) : new byte[0];
+		}
+
+		/// <summary>
+		/// Reads the stat bars' values from the game's weaponinfo.xml: 1 the base game, 2 TBoGT, 3
+		/// TLAD. Each weapon's damage, time between shots, accuracy and range go to the index that
+		/// the drawing puts in weaponHUDinformations for it; other types are passed over.
+		/// </summary>
+		private void Czytanie(int episode)
+		{
+			string[] files = { "./common/data/weaponinfo.xml", "./TBoGT/common/data/weaponinfo.xml", "./TLAD/common/data/weaponinfo.xml" };
+			string[] types = { "", "PISTOL", "DEAGLE", "SHOTGUN", "BARETTA", "MICRO_UZI", "MP5", "AK47", "M4", "SNIPERRIFLE", "M40A1", "RLAUNCHER",
+				"EPISODIC_1", "EPISODIC_9", "EPISODIC_10", "EPISODIC_11", "EPISODIC_12", "EPISODIC_13", "EPISODIC_14", "EPISODIC_15",
+				"EPISODIC_1", "EPISODIC_2", "EPISODIC_6", "EPISODIC_7" };
+
+			foreach (XElement weapon in XDocument.Load(files[episode - 1]).Descendants("weapon"))
+			{
+				// EPISODIC_1 stands twice: TBoGT's grenade launcher at 12, TLAD's at 20.
+				string type = (string)weapon.Attribute("type");
+				int index = episode == 3 ? Array.LastIndexOf(types, type) : Array.IndexOf(types, type);
+				if (index < 1)
+				{
+					continue;
+				}
+
+				Damage[index] = Wartosc(weapon.Element("damage"), "base");
+				FireRate[index] = Wartosc(weapon, "timebetweenshots");
+				Accuracy[index] = Wartosc(weapon.Element("aiming"), "accuracy");
+				Range[index] = Wartosc(weapon, "weaponrange");
+			}
+		}
+
+		private static float Wartosc(XElement element, string attribute)
+		{
+			return float.Parse((string)element.Attribute(attribute), CultureInfo.InvariantCulture);
 		}
 	}
 }
