@@ -520,10 +520,10 @@ namespace ZalvoRia
 					continue;
 				}
 
-				Damage[index] = Wartosc(weapon.Element("damage"), "base");
-				FireRate[index] = Wartosc(weapon, "timebetweenshots");
-				Accuracy[index] = Wartosc(weapon.Element("aiming"), "accuracy");
-				Range[index] = Wartosc(weapon, "weaponrange");
+				Damage[index] = Wartosc(weapon.Element("data").Element("damage"), "base");
+				FireRate[index] = Wartosc(weapon.Element("data"), "timebetweenshots");
+				Accuracy[index] = Wartosc(weapon.Element("data").Element("aiming"), "accuracy");
+				Range[index] = Wartosc(weapon.Element("data"), "weaponrange");
 			}
 		}
 

@@ -80,7 +80,7 @@ namespace GTA_5_HUD.Tests
 		public Session WeaponInfo(string path, string type, float damage, float timeBetweenShots, float accuracy, float range)
 		{
 			File.WriteAllText(path, string.Format(System.Globalization.CultureInfo.InvariantCulture,
-				"<weaponinfo><weapon type=\"{0}\" weaponrange=\"{4}\" timebetweenshots=\"{2}\"><damage base=\"{1}\"/><aiming accuracy=\"{3}\"/></weapon></weaponinfo>",
+				"<weaponinfo><weapon type=\"{0}\"><data weaponrange=\"{4}\" timebetweenshots=\"{2}\"><damage base=\"{1}\"/><aiming accuracy=\"{3}\"/></data></weapon></weaponinfo>",
 				type, damage, timeBetweenShots, accuracy, range));
 			return this;
 		}
