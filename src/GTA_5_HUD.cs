@@ -520,10 +520,11 @@ namespace ZalvoRia
 					continue;
 				}
 
-				Damage[index] = Wartosc(weapon.Element("data").Element("damage"), "base");
-				FireRate[index] = Wartosc(weapon.Element("data"), "timebetweenshots");
-				Accuracy[index] = Wartosc(weapon.Element("data").Element("aiming"), "accuracy");
-				Range[index] = Wartosc(weapon.Element("data"), "weaponrange");
+				XElement data = weapon.Element("data");
+				Damage[index] = Wartosc(data.Element("damage"), "base");
+				FireRate[index] = Wartosc(data, "timebetweenshots");
+				Accuracy[index] = Wartosc(data.Element("aiming"), "accuracy");
+				Range[index] = Wartosc(data, "weaponrange");
 			}
 		}
 
