@@ -679,7 +679,7 @@ namespace ZalvoRia
                         // the slot stays highlighted with no movement. A new direction sets a
                         // different slot. Because the tests run in order, a changing frame can
                         // draw two highlights, the old one and the new one.
-                        if (Mysz.X > Game.Resolution.Width / 2 + 40 && Mysz.Y > Game.Resolution.Height / 3 + 2 && Mysz.Y < Game.Resolution.Height / 3 * 2 - 2 || zapamietaj == 0)
+                        if (Mysz.X > 40 && Mysz.Y < 2 && Mysz.Y > -2 || zapamietaj == 0)
                         {
                             e.Graphics.DrawSprite(backCircle, Game.Resolution.Width / 2, Game.Resolution.Height / 2 - 20, Game.Resolution.Height / resizeOption, Game.Resolution.Height / resizeOption - Game.Resolution.Height / resizeOption / 1.6628242f, 0, Color.Red);
 

@@ -117,20 +117,23 @@ namespace GTA_5_HUD.Tests
 
 		// Job 3: hold mode, with the cursor or the flick.
 		[Theory]
-		[InlineData(true)]
-		[InlineData(false)]
-		public void HoldMode_KeyDownOpens_TheMousePicks_KeyUpGives(bool cursor)
+		[InlineData(true, false)]
+		[InlineData(false, false)]
+		[InlineData(false, true)]
+		public void HoldMode_KeyDownOpens_TheMousePicks_KeyUpGives(bool cursor, bool drop)
 		{
 			var s = Session.Start("USE_MOUSE_WHEEL=false", "NEW_MOUSE_SELECTING=" + cursor);
 			s.Give(Weapon.Rifle_AK47, 90);
 			s.Key(Keys.Tab, true);
 			s.Run(100);
 			Assert.True(s.WheelDrawn);
+			if (drop)
+				s.Press(Keys.E);
 			s.Move(60, 0);
 			Assert.Equal(0, s.Highlighted);
 
 			s.Key(Keys.Tab, false);
-			Assert.Equal(Weapon.Rifle_AK47, s.InHand);
+			Assert.Equal(drop ? Weapon.Unarmed : Weapon.Rifle_AK47, s.InHand);
 			Assert.False(s.WheelDrawn);
 		}
 
