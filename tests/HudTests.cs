@@ -127,8 +127,7 @@ namespace GTA_5_HUD.Tests
 			s.Key(Keys.Tab, true);
 			s.Run(100);
 			Assert.True(s.WheelDrawn);
-			if (drop)
-				s.Press(Keys.E);
+			if (drop) s.Press(Keys.E);
 			s.Move(60, 0);
 			Assert.Equal(0, s.Highlighted);
 
