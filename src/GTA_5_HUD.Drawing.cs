@@ -205,7 +205,7 @@ namespace ZalvoRia
                     // The four stick fields are passed straight to the native call and are read
                     // right after it. The code assumes they hold this frame's stick position once
                     // the call returns.
-                    Function.Call("GET_POSITION_OF_ANALOGUE_STICKS", 0, leftSitck_x, leftSitck_y, rightStick_x, rightStick_y);
+                    Function.Call("GET_POSITION_OF_ANALOGUE_STICKS", 0, leftStick_x, leftStick_y, rightStick_x, rightStick_y);
 
                     // Zeroing the stick while the parachute key is held makes no sector test
                     // match. The current selection is kept and the pad knob is drawn at the
@@ -972,7 +972,7 @@ namespace ZalvoRia
                 // the slot holds.
                 if (Player.Character.Weapons.inSlot(WeaponSlot.Shotgun) == Weapon.Shotgun_Baretta)
                 {
-                    e.Graphics.DrawSprite(berreta, 0.39f + aspect + widthCalculation, 0.64f - heightCalculation, bronWidth, bronHeight, 0f);
+                    e.Graphics.DrawSprite(beretta, 0.39f + aspect + widthCalculation, 0.64f - heightCalculation, bronWidth, bronHeight, 0f);
                     if (zapamietaj == 3)
                     {
                         e.Graphics.DrawText(berettaName, new RectangleF(0.5f, 0.35f, 0, 0), TextAlignment.Center | TextAlignment.NoClip, Color.WhiteSmoke, ammoFont);
@@ -1159,10 +1159,10 @@ namespace ZalvoRia
                 }
                 else if (Player.Character.Weapons.inSlot(WeaponSlot.SMG) == Weapon.Episodic_12)
                 {
-                    e.Graphics.DrawSprite(FN_P40, 0.615f - aspect - widthCalculation, 0.29f + heightCalculation, bronWidth, bronHeight, 0f);
+                    e.Graphics.DrawSprite(FN_P90, 0.615f - aspect - widthCalculation, 0.29f + heightCalculation, bronWidth, bronHeight, 0f);
                     if (zapamietaj == 7)
                     {
-                        e.Graphics.DrawText(FN_P40Name, new RectangleF(0.5f, 0.35f, 0, 0), TextAlignment.Center | TextAlignment.NoClip, Color.WhiteSmoke, ammoFont);
+                        e.Graphics.DrawText(FN_P90Name, new RectangleF(0.5f, 0.35f, 0, 0), TextAlignment.Center | TextAlignment.NoClip, Color.WhiteSmoke, ammoFont);
                         weaponHUDinformations = 16;
 
                     }

@@ -9,8 +9,8 @@ namespace ZalvoRia
 {
 	public partial class GTA_5_HUD : Script
 	{
-		private Pointer leftSitck_x = new Pointer(typeof(int));
-		private Pointer leftSitck_y = new Pointer(typeof(int));
+		private Pointer leftStick_x = new Pointer(typeof(int));
+		private Pointer leftStick_y = new Pointer(typeof(int));
 		private Pointer rightStick_x = new Pointer(typeof(int));
 		private Pointer rightStick_y = new Pointer(typeof(int));
 		private Pointer myszWheel = new Pointer(typeof(int));
@@ -52,8 +52,8 @@ namespace ZalvoRia
 		private Texture microSMG;
 		private Texture mp5;
 		private Texture goldSMG;
-		private Texture FN_P40;
-		private Texture berreta;
+		private Texture FN_P90;
+		private Texture beretta;
 		private Texture pumpShotgun;
 		private Texture AA12exp;
 		private Texture AA12;
@@ -131,7 +131,7 @@ namespace ZalvoRia
 		private string microSMGName;
 		private string mp5Name;
 		private string goldSMGName;
-		private string FN_P40Name;
+		private string FN_P90Name;
 		private string winchName;
 		private string berettaName;
 		private string aa12Name;
@@ -200,8 +200,8 @@ namespace ZalvoRia
 			
 			// The stick values start at 0, so a read before any controller input gives a centred
 			// stick.
-			leftSitck_x.SetValue<int>(0); //Xbox ;)
-			leftSitck_y.SetValue<int>(0);
+			leftStick_x.SetValue<int>(0); //Xbox ;)
+			leftStick_y.SetValue<int>(0);
 			rightStick_x.SetValue<int>(0);
 			rightStick_y.SetValue<int>(0);
 
@@ -287,7 +287,7 @@ namespace ZalvoRia
 			microSMGName = Settings.GetValueString("MICRO_UZI_NAME", "NAMES", "Micro Uzi");
 			mp5Name = Settings.GetValueString("SMG_NAME", "NAMES", "SW MP-10");
 			goldSMGName = Settings.GetValueString("GOLD_UZI_NAME", "NAMES", "IMI Uzi");
-			FN_P40Name = Settings.GetValueString("ASSAULT_SMG_NAME", "NAMES", "FN P90");
+			FN_P90Name = Settings.GetValueString("ASSAULT_SMG_NAME", "NAMES", "FN P90");
 			winchName = Settings.GetValueString("PUMP_SHOTGUN_NAME", "NAMES", "Winchester 1300");
 
 			// TLAD reuses berettaName with a different key and default, so one wheel slot shows a
@@ -400,16 +400,16 @@ namespace ZalvoRia
 			microSMG = new Texture(loadFile("./scripts/GTA_5_HUD/UZI.png"));
 			mp5 = new Texture(loadFile("./scripts/GTA_5_HUD/MP5.png"));
 			goldSMG = new Texture(loadFile("./scripts/GTA_5_HUD/TBOGT_UZI.png"));
-			FN_P40 = new Texture(loadFile("./scripts/GTA_5_HUD/P90.png"));
+			FN_P90 = new Texture(loadFile("./scripts/GTA_5_HUD/P90.png"));
 
 			// This matches the name choice above. The same field holds the episode's shotgun icon.
 			if (Game.CurrentEpisode == GameEpisode.TLAD)
 			{
-				berreta = new Texture(loadFile("./scripts/GTA_5_HUD/PUMPSHOTGUN.png"));
+				beretta = new Texture(loadFile("./scripts/GTA_5_HUD/PUMPSHOTGUN.png"));
 			}
 			else
 			{
-				berreta = new Texture(loadFile("./scripts/GTA_5_HUD/COMBAT_SHOT.png"));
+				beretta = new Texture(loadFile("./scripts/GTA_5_HUD/COMBAT_SHOT.png"));
 			}
 
 			pumpShotgun = new Texture(loadFile("./scripts/GTA_5_HUD/SHOTGUNSMALL.png"));
