@@ -942,7 +942,7 @@ namespace ZalvoRia
                         // the stick is off centre.
                         if (!useXboxController)
                         {
-                            e.Graphics.DrawText("Press " + switchType + " key to change type", new RectangleF(0.5f, 0.85f, 0, 0), TextAlignment.Center | TextAlignment.NoClip, Color.WhiteSmoke, ammoFont);
+                            e.Graphics.DrawText("Press " + switchTypeKey + " key to change type", new RectangleF(0.5f, 0.85f, 0, 0), TextAlignment.Center | TextAlignment.NoClip, Color.WhiteSmoke, ammoFont);
                         }
                         else if (rightStick_x != 0 || rightStick_y != 0)
                         {

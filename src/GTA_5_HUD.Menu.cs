@@ -45,7 +45,7 @@ namespace ZalvoRia
 
                 if (enableSwitchingHud)
                 {
-                    if (Function.Call<bool>("IS_BUTTON_PRESSED", 0, xboxButton1))
+                    if (Function.Call<bool>("IS_BUTTON_PRESSED", 0, xboxHudButton))
                     {
                         Switching_without_hold();
 
@@ -57,7 +57,7 @@ namespace ZalvoRia
 
                 else if (!Switch_ON_OFF)
                 {
-                    if (Function.Call<bool>("IS_BUTTON_PRESSED", 0, xboxButton1))
+                    if (Function.Call<bool>("IS_BUTTON_PRESSED", 0, xboxHudButton))
                     {
                         START_MENU();
                     }
@@ -65,8 +65,8 @@ namespace ZalvoRia
 
                 else
                 {
-                    // When the menu is open, releasing xboxButton1 gives the weapon.
-                    if (!Function.Call<bool>("IS_BUTTON_PRESSED", 0, xboxButton1))
+                    // When the menu is open, releasing xboxHudButton gives the weapon.
+                    if (!Function.Call<bool>("IS_BUTTON_PRESSED", 0, xboxHudButton))
                     {
                         GIVE_WEAPONS();
                     }
@@ -102,8 +102,8 @@ namespace ZalvoRia
 
                 if (switchingDropping)
                 {
-                    bool KEY = isKeyPressed(dropWeapon);
-                    bool XBOX = Function.Call<bool>("IS_BUTTON_PRESSED", 0, xboxButton3);
+                    bool KEY = isKeyPressed(dropWeaponKey);
+                    bool XBOX = Function.Call<bool>("IS_BUTTON_PRESSED", 0, xboxDropButton);
 
                     // Drop presses share timeoutDynamic with melee swaps and category steps. While
                     // it runs, these inputs are ignored, so a held key does not repeat every tick.
@@ -127,24 +127,24 @@ namespace ZalvoRia
 
                     if (useXboxController)
                     {
-                        if (Function.Call<bool>("IS_BUTTON_PRESSED", 0, xboxButton3) && dropOption == false)
+                        if (Function.Call<bool>("IS_BUTTON_PRESSED", 0, xboxDropButton) && dropOption == false)
                         {
                             dropOption = true;
                         }
 
-                        if (!Function.Call<bool>("IS_BUTTON_PRESSED", 0, xboxButton3) && dropOption == true)
+                        if (!Function.Call<bool>("IS_BUTTON_PRESSED", 0, xboxDropButton) && dropOption == true)
                         {
                             dropOption = false;
                         }
                     }
                     else
                     {
-                        if (isKeyPressed(dropWeapon) && dropOption == false)
+                        if (isKeyPressed(dropWeaponKey) && dropOption == false)
                         {
                             dropOption = true;
                         }
 
-                        if (!isKeyPressed(dropWeapon) && dropOption == true)
+                        if (!isKeyPressed(dropWeaponKey) && dropOption == true)
                         {
                             dropOption = false;
                         }
@@ -155,9 +155,9 @@ namespace ZalvoRia
                 
                 #region IF USER SELECTS PARACHUTE
 
-                // On a gamepad, xboxButton2 picks the parachute only with the right stick centred.
-                // With the stick moved, the same button swaps melee type instead.
-                if (isKeyPressed(parachuteKey) || (Function.Call<bool>("IS_BUTTON_PRESSED", 0, xboxButton2) && rightStick_y == 0 && rightStick_x == 0))
+                // On a gamepad, xboxSecondButton picks the parachute only with the right stick
+                // centred. With the stick moved, the same button swaps melee type instead.
+                if (isKeyPressed(parachuteKey) || (Function.Call<bool>("IS_BUTTON_PRESSED", 0, xboxSecondButton) && rightStick_y == 0 && rightStick_x == 0))
                 {
                     if (paraSlot)
                     {
@@ -195,7 +195,7 @@ namespace ZalvoRia
                 
                 #region MELEE EXCHANGE
 
-                if (isKeyPressed(switchType) ||  (Function.Call<bool>("IS_BUTTON_PRESSED", 0, xboxButton2) && (rightStick_y != 0 || rightStick_x != 0)))
+                if (isKeyPressed(switchTypeKey) ||  (Function.Call<bool>("IS_BUTTON_PRESSED", 0, xboxSecondButton) && (rightStick_y != 0 || rightStick_x != 0)))
                 {
                     if (zapamietaj == 2 && !timeoutDynamic.isRunning)
                     {

@@ -223,7 +223,7 @@ namespace ZalvoRia
 
             // The drop runs on the keyboard key, on the pad button only while both right stick
             // axes truncate to zero, or when dropOption was toggled on from the menu.
-            if (isKeyPressed(dropWeapon) || (Function.Call<bool>("IS_BUTTON_PRESSED", 0, xboxButton2) && (int)rightStick_y == 0 && (int)rightStick_x == 0) || dropOption)
+            if (isKeyPressed(dropWeaponKey) || (Function.Call<bool>("IS_BUTTON_PRESSED", 0, xboxSecondButton) && (int)rightStick_y == 0 && (int)rightStick_x == 0) || dropOption)
             {
                 weaponToDrop = Player.Character.Weapons.CurrentType;
 
@@ -363,7 +363,7 @@ namespace ZalvoRia
             {
                 GIVE_WEAPONS();
             }
-            else if (!Switch_ON_OFF && (enableSwitchingHud || useMouseWheel || !isKeyPressed(modKey)))
+            else if (!Switch_ON_OFF && (enableSwitchingHud || useMouseWheel || !isKeyPressed(menuKey)))
             {
                 withoutHolding = true;
                 START_MENU();
@@ -377,7 +377,7 @@ namespace ZalvoRia
         /// </summary>
         void Menu_Start(object sender, GTA.KeyEventArgs e)
         {
-            if (e.Key == modKey && !Switch_ON_OFF)
+            if (e.Key == menuKey && !Switch_ON_OFF)
             {
                 withoutHolding = true;
                 START_MENU();
@@ -390,7 +390,7 @@ namespace ZalvoRia
         /// </summary>
         void Set_Weapon(object sender, GTA.KeyEventArgs e)
         {
-            if (e.Key == modKey && Switch_ON_OFF)
+            if (e.Key == menuKey && Switch_ON_OFF)
             {
                 GIVE_WEAPONS();
             }

@@ -14,10 +14,10 @@ namespace ZalvoRia
 		private Pointer rightStick_x = new Pointer(typeof(int));
 		private Pointer rightStick_y = new Pointer(typeof(int));
 		private Pointer myszWheel = new Pointer(typeof(int));
-		private System.Windows.Forms.Keys modKey;
+		private System.Windows.Forms.Keys menuKey;
 		private System.Windows.Forms.Keys parachuteKey;
-		private System.Windows.Forms.Keys switchType;
-		private System.Windows.Forms.Keys dropWeapon;
+		private System.Windows.Forms.Keys switchTypeKey;
+		private System.Windows.Forms.Keys dropWeaponKey;
 		private bool Switch_ON_OFF;
 		private bool disableOldSwitching;
 		private bool noWeaponIcon;
@@ -172,9 +172,9 @@ namespace ZalvoRia
 		private int ammoHeavy;
 		private int ammoThrow;
 		
-		private int xboxButton1;
-		private int xboxButton2;
-		private int xboxButton3;
+		private int xboxHudButton;
+		private int xboxSecondButton;
+		private int xboxDropButton;
 		
 		private int mouseWheelTimeout;
 		private int wheelSensitive;
@@ -265,18 +265,18 @@ namespace ZalvoRia
 			maxAccuracyHUD = Settings.GetValueFloat("MAX_HUD_ACCURACY", "OPTIONS", 1f);
 			maxRangeHUD = Settings.GetValueFloat("MAX_HUD_RANGE", "OPTIONS", 200);
 
-			modKey = Settings.GetValueKey("WEAPON_MENU_KEY", "KEYS", System.Windows.Forms.Keys.Tab);  //klawisz jaki zostanie bindowany do swicza.
+			menuKey = Settings.GetValueKey("WEAPON_MENU_KEY", "KEYS", System.Windows.Forms.Keys.Tab);  //klawisz jaki zostanie bindowany do swicza.
 			// The handler is bound both with and without Shift. It still fires while
 			// SWITCH_TYPE_KEY, which defaults to ShiftKey, is held down.
-			BindKey(modKey | System.Windows.Forms.Keys.Shift, Switching_without_hold);                //W trybie bez przytrzymania trzeba go w tym miejscu zdefiniować.
-			BindKey(modKey, Switching_without_hold);
+			BindKey(menuKey | System.Windows.Forms.Keys.Shift, Switching_without_hold);                //W trybie bez przytrzymania trzeba go w tym miejscu zdefiniować.
+			BindKey(menuKey, Switching_without_hold);
 			parachuteKey = Settings.GetValueKey("PARACHUTE_SWITCH_KEY", "KEYS", System.Windows.Forms.Keys.R);
-			switchType = Settings.GetValueKey("SWITCH_TYPE_KEY", "KEYS", System.Windows.Forms.Keys.ShiftKey);
-			dropWeapon = Settings.GetValueKey("DROP_WEAPON_KEY", "KEYS", System.Windows.Forms.Keys.E);
+			switchTypeKey = Settings.GetValueKey("SWITCH_TYPE_KEY", "KEYS", System.Windows.Forms.Keys.ShiftKey);
+			dropWeaponKey = Settings.GetValueKey("DROP_WEAPON_KEY", "KEYS", System.Windows.Forms.Keys.E);
 
-			xboxButton1 = Settings.GetValueInteger("XBOX_BUTTON_HUD_ON", "KEYS", 10);
-			xboxButton2 = Settings.GetValueInteger("XBOX_BUTTON_SECOND", "KEYS", 19);
-			xboxButton3 = Settings.GetValueInteger("XBOX_BUTTON_DROPPING", "KEYS", 5);
+			xboxHudButton = Settings.GetValueInteger("XBOX_BUTTON_HUD_ON", "KEYS", 10);
+			xboxSecondButton = Settings.GetValueInteger("XBOX_BUTTON_SECOND", "KEYS", 19);
+			xboxDropButton = Settings.GetValueInteger("XBOX_BUTTON_DROPPING", "KEYS", 5);
 
 			batName = Settings.GetValueString("BAT_NAME", "NAMES", "Bat");
 			knifeName = Settings.GetValueString("KNIFE_NAME", "NAMES", "Knife");
@@ -472,7 +472,7 @@ namespace ZalvoRia
 			PerFrameDrawing += OnPerFrameDrawing;
 
 			// KeyDown and KeyUp are hooked only when both ENABLE_SWITCHING_KEY_HUD and
-			// USE_MOUSE_WHEEL are off. Otherwise the modKey bindings above are the only key entry.
+			// USE_MOUSE_WHEEL are off. Otherwise the menuKey bindings above are the only key entry.
 			if (!enableSwitchingHud & !useMouseWheel)    //Bindowanie nastepuje tylko w przypadku braku włączenia przytrzymania, wirtualnego / prawdziwego
 			{                                                   //joysticka.
 				KeyDown += Menu_Start;
