@@ -20,10 +20,10 @@ namespace ZalvoRia
                 e.Graphics.Scaling = FontScaling.FontSize;
 
                 // corners
-                e.Graphics.DrawSprite(myCorner, Matrix.Scaling(10f, (10f - ((xboxAspect - 1f) * 2f)), 1f) * Matrix.RotationZ(-1.5687556f) * Matrix.Translation((-0.05f), 10f, 0f), Color.FromArgb(255, 0, 0, 0));
-                e.Graphics.DrawSprite(myCorner, Matrix.Scaling(10f, (10f - ((xboxAspect - 1) * 2)), 1f) * Matrix.RotationZ(+1.5687556f) * Matrix.Translation((20.05f), 10f, 0f), Color.FromArgb(255, 0, 0, 0));
-                e.Graphics.DrawSprite(myCorner, Matrix.Scaling(10f, (10f - ((xboxAspect - 1) * 2)), 1f) * Matrix.RotationZ(0f) * Matrix.Translation((10.05f), 0f, 0f), Color.FromArgb(255, 0, 0, 0));
-                e.Graphics.DrawSprite(myCorner, Matrix.Scaling(10f, (10f - ((xboxAspect - 1) * 2)), 1f) * Matrix.RotationZ(-3.1375113f) * Matrix.Translation((9.95f), 20f, 0f), Color.FromArgb(255, 0, 0, 0));
+                e.Graphics.DrawSprite(myCorner, Matrix.Scaling(10f, (10f - ((aspectRatio - 1f) * 2f)), 1f) * Matrix.RotationZ(-1.5687556f) * Matrix.Translation((-0.05f), 10f, 0f), Color.FromArgb(255, 0, 0, 0));
+                e.Graphics.DrawSprite(myCorner, Matrix.Scaling(10f, (10f - ((aspectRatio - 1) * 2)), 1f) * Matrix.RotationZ(+1.5687556f) * Matrix.Translation((20.05f), 10f, 0f), Color.FromArgb(255, 0, 0, 0));
+                e.Graphics.DrawSprite(myCorner, Matrix.Scaling(10f, (10f - ((aspectRatio - 1) * 2)), 1f) * Matrix.RotationZ(0f) * Matrix.Translation((10.05f), 0f, 0f), Color.FromArgb(255, 0, 0, 0));
+                e.Graphics.DrawSprite(myCorner, Matrix.Scaling(10f, (10f - ((aspectRatio - 1) * 2)), 1f) * Matrix.RotationZ(-3.1375113f) * Matrix.Translation((9.95f), 20f, 0f), Color.FromArgb(255, 0, 0, 0));
 
                 if (Player.Character.Weapons.CurrentType != Player.Character.Weapons.AnyMelee &&
                     Player.Character.Weapons.Current != Player.Character.Weapons.Unarmed)
@@ -232,14 +232,14 @@ namespace ZalvoRia
                         // roughly 32 258 against 16 129, so it is skipped here. The white-tinted
                         // call below still draws it every frame.
                         if (Math.Pow(rightStick_x, 2) + Math.Pow(rightStick_y, 2) <= Math.Pow(127, 2))
-                            e.Graphics.DrawSprite(circlePadinside, (float)rightStick_x * (xboxAspect / 2) - (int)rightStick_x / 7 + Game.Resolution.Width / 2, (float)rightStick_y * (xboxAspect / 2) - (int)rightStick_y / 7 + Game.Resolution.Height / 2 - 20, Game.Resolution.Height / 7f, Game.Resolution.Height / 7f, 0f);
-                        e.Graphics.DrawSprite(circlePadinside, (float)rightStick_x * (xboxAspect / 2) - (int)rightStick_x / 7 + Game.Resolution.Width / 2, (float)rightStick_y * (xboxAspect / 2) - (int)rightStick_y / 7 + Game.Resolution.Height / 2 - 20, Game.Resolution.Height / 7f, Game.Resolution.Height / 7f, 0f, Color.FromArgb(255, Color.White));
+                            e.Graphics.DrawSprite(circlePadinside, (float)rightStick_x * (aspectRatio / 2) - (int)rightStick_x / 7 + Game.Resolution.Width / 2, (float)rightStick_y * (aspectRatio / 2) - (int)rightStick_y / 7 + Game.Resolution.Height / 2 - 20, Game.Resolution.Height / 7f, Game.Resolution.Height / 7f, 0f);
+                        e.Graphics.DrawSprite(circlePadinside, (float)rightStick_x * (aspectRatio / 2) - (int)rightStick_x / 7 + Game.Resolution.Width / 2, (float)rightStick_y * (aspectRatio / 2) - (int)rightStick_y / 7 + Game.Resolution.Height / 2 - 20, Game.Resolution.Height / 7f, Game.Resolution.Height / 7f, 0f, Color.FromArgb(255, Color.White));
                     }
 
                     // The debug line runs from the wheel centre to the same knob position computed
                     // for the pad sprite.
                     if (developerIcon)
-                        e.Graphics.DrawLine(new Point(Game.Resolution.Width / 2, Game.Resolution.Height / 2 - 20), new Point((int)((float)rightStick_x * (xboxAspect / 2) - (int)rightStick_x / 7 + Game.Resolution.Width / 2), (int)((float)rightStick_y * (xboxAspect / 2) - (int)rightStick_y / 7 + Game.Resolution.Height / 2 - 20)), 4, Color.Red);
+                        e.Graphics.DrawLine(new Point(Game.Resolution.Width / 2, Game.Resolution.Height / 2 - 20), new Point((int)((float)rightStick_x * (aspectRatio / 2) - (int)rightStick_x / 7 + Game.Resolution.Width / 2), (int)((float)rightStick_y * (aspectRatio / 2) - (int)rightStick_y / 7 + Game.Resolution.Height / 2 - 20)), 4, Color.Red);
 
 
                     // The eight sector tests run in sequence, and a later match overwrites an

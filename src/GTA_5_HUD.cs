@@ -21,7 +21,7 @@ namespace ZalvoRia
 		private bool Switch_ON_OFF;
 		private bool disableOldSwitching;
 		private bool noWeaponIcon;
-		private bool errorIcons;
+		private bool fixInvisibleIcons;
 		private bool developerIcon;
 		private bool enableSwitchingHud;
 		private bool withoutHolding;
@@ -90,7 +90,7 @@ namespace ZalvoRia
 		private float bronHeight;
 		private float aspect;          //format ekranu
 		private float mouseSensitiv;
-		private float xboxAspect;
+		private float aspectRatio;
 		private float resizeOption;
 		private float heightCalculation;
 		private float widthCalculation;
@@ -226,7 +226,7 @@ namespace ZalvoRia
 			}
 
 			developerIcon = Settings.GetValueBool("DEBUGGER_MOUSE_ICON", "OPTIONS", false); //Will show developer cursor
-			errorIcons = Settings.GetValueBool("FIX_BUG_INVISIBLE_ICONS", "OPTIONS", false);
+			fixInvisibleIcons = Settings.GetValueBool("FIX_BUG_INVISIBLE_ICONS", "OPTIONS", false);
 			useXboxController = Settings.GetValueBool("USE_XBOX_CONTROLLER", "OPTIONS", false);
 			// When false, the older selection style is used instead of the one based on mouse_x
 			// and mouse_y.
@@ -340,12 +340,12 @@ namespace ZalvoRia
 			// 1.25 ends as 1 / 80 = 0.0125; at 16:9 it is -0.5278 / -42.22 = 0.0125.
 			aspect -= 1.25f;
 			aspect = -aspect;
-			var lfloat = aspect * 80;
-			// Only an aspect ratio of exactly 1.25 makes lfloat 0. In that case the division is
+			var divisor = aspect * 80;
+			// Only an aspect ratio of exactly 1.25 makes divisor 0. In that case the division is
 			// skipped and aspect stays 0.
-			if (lfloat != 0) //Safe math
+			if (divisor != 0) //Safe math
 			{
-				aspect /= lfloat;
+				aspect /= divisor;
 			}
 			// Narrow screens below 1.5, such as 4:3, flip and double the offset to -0.025. They
 			// also shrink the icons by 1.2 and apply ICONS_RESIZE once more.
@@ -357,13 +357,13 @@ namespace ZalvoRia
 			}
 			// FIX_BUG_INVISIBLE_ICONS overrides every branch above and removes the aspect offset
 			// entirely.
-			if (errorIcons)
+			if (fixInvisibleIcons)
 			{
 				aspect = 0f;
 			}
 			// This keeps the raw ratio, unlike aspect, which has been reduced to a small offset by
 			// now.
-			xboxAspect = Function.Call<float>("GET_ASPECT_RATIO");
+			aspectRatio = Function.Call<float>("GET_ASPECT_RATIO");
 
 			rightUpAMMO = new Font("Arial", 0.84f, FontScaling.Pixel, true, false);
 			rightUpAMMO.Effect = FontEffect.Edge;
