@@ -9,7 +9,7 @@ namespace ZalvoRia
 {
     public partial class GTA_5_HUD : Script
     {
-        void Waiting(object sender, EventArgs x)
+        void OnTick(object sender, EventArgs x)
         {
 
             #region MOUSE WHEEL
@@ -442,7 +442,7 @@ namespace ZalvoRia
             timeoutDynamic.Stop();
         }
 
-        void Paski100ms(object sender, EventArgs x)
+        void plynnePaskiTICK(object sender, EventArgs x)
         {
             // The timecycle modifier is reapplied every tick while in a vehicle.
             if (Player.Character.isInVehicle() && useTimecycle)

@@ -237,19 +237,19 @@ namespace ZalvoRia
                         rodzajMelle = 1;
                     }
 
-                    AnimationSet dispatch = new AnimationSet("gun@deagle");
-                    String task = "discard";
+                    AnimationSet animSet = new AnimationSet("gun@deagle");
+                    String animName = "discard";
 
                     // The animation set must be requested before the upper-body task can play it.
-                    Function.Call("REQUEST_ANIMS", dispatch.Name);
+                    Function.Call("REQUEST_ANIMS", animSet.Name);
 
-                    Function.Call("TASK_PLAY_ANIM_SECONDARY_UPPER_BODY", Player.Character, task, dispatch.Name, 1f, false, true, 0, false, 0);
+                    Function.Call("TASK_PLAY_ANIM_SECONDARY_UPPER_BODY", Player.Character, animName, animSet.Name, 1f, false, true, 0, false, 0);
 
                     // A short wait lets the animation start before its time is moved to 0.3 of the
                     // clip.
                     Game.WaitInCurrentScript(100);
 
-                    Function.Call("SET_CHAR_ANIM_CURRENT_TIME", Player.Character, dispatch.Name, task, 0.3f);
+                    Function.Call("SET_CHAR_ANIM_CURRENT_TIME", Player.Character, animSet.Name, animName, 0.3f);
 
                     // This wait keeps the script paused through the discard motion so the weapon
                     // leaves the hand after the gesture, not before.

@@ -483,8 +483,8 @@ namespace ZalvoRia
 			// default. Like the other timers it starts stopped.
 			wheelTimeOut = new Timer(mouseWheelTimeout, false);
 
-			Tick += Waiting;
-			plynnePaski.Tick += Paski100ms;
+			Tick += OnTick;
+			plynnePaski.Tick += plynnePaskiTICK;
 			timeoutDynamic.Tick += timeoutDynamicTICK;
 			wheelTimeOut.Tick += TimeOutScroller;
 		}
