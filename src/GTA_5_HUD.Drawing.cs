@@ -634,7 +634,7 @@ namespace ZalvoRia
                     // movement times 10, so one frame's flick of 3 pixels counts as 30. The
                     // thresholds below (20, 24, 40) are compared against that scaled value.
                     Mysz = Game.Mouse.MovementPixel;
-                    Mysz = new Point(new Size(Mysz.X * 10, Mysz.Y * 10));
+                    Mysz = new Point(Mysz.X * 10, Mysz.Y * 10);
 
                     // The pad is fixed at H / 3.5 here and ignores resizeOption. The knob sits at
                     // the raw ×10 offset.
@@ -1277,7 +1277,7 @@ namespace ZalvoRia
                 if (Player.Character.Weapons.inSlot(WeaponSlot.Thrown) == Weapon.Thrown_Grenade || Player.Character.Weapons.inSlot(WeaponSlot.Thrown) == Weapon.Thrown_Molotov || Player.Character.Weapons.inSlot(WeaponSlot.Thrown) == Weapon.Episodic_16 || Player.Character.Weapons.inSlot(WeaponSlot.Thrown) == Weapon.Episodic_8)
                 {
                     // Thrown weapons show only their total count, with no clip part.
-                    e.Graphics.DrawText("" + (ammoThrow), new RectangleF(0.38f + aspect + widthCalculation, 0.333f + heightCalculation, 0, 0), TextAlignment.Right | TextAlignment.NoClip, Color.WhiteSmoke, ammoFont);
+                    e.Graphics.DrawText("" + ammoThrow, new RectangleF(0.38f + aspect + widthCalculation, 0.333f + heightCalculation, 0, 0), TextAlignment.Right | TextAlignment.NoClip, Color.WhiteSmoke, ammoFont);
                 }
                 // The thrown slot never sets a stats index, so highlighting it always hides the
                 // bars.
