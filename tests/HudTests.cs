@@ -10,7 +10,7 @@ namespace GTA_5_HUD.Tests
 {
 	public class HudTests
 	{
-		// Job 1: the start.
+		// The start.
 		[Fact]
 		public void Start_TakesTheIni_PassesOverAMissingIcon_ButNotAMissingCorner()
 		{
@@ -24,7 +24,7 @@ namespace GTA_5_HUD.Tests
 			Assert.Throws<FileNotFoundException>(() => new ZalvoRia.GTA_5_HUD());
 		}
 
-		// Job 2: turns open the wheel on the current category and step it; the timeout gives.
+		// Turns open the wheel on the current category and step it; the timeout gives.
 		[Fact]
 		public void MouseWheel_TurnsOpenAndStep_TheTimeoutGives()
 		{
@@ -45,7 +45,7 @@ namespace GTA_5_HUD.Tests
 			Assert.False(s.WheelDrawn);
 		}
 
-		// Job 6: icons, ammo and names, the episode's own, the weapon in hand and the layout.
+		// Icons, ammo and names, the episode's own, the weapon in hand and the layout.
 		[Fact]
 		public void Drawing_ShowsTheEpisodesIconsAmmoAndNames()
 		{
@@ -63,7 +63,7 @@ namespace GTA_5_HUD.Tests
 			Assert.Equal(1080 / 3f, s.Sprite("Circle.png").Width);
 		}
 
-		// Job 13: sounds and their style, slow motion, the dark background and effect, the stick and the debug cursor.
+		// Sounds and their style, slow motion, the dark background and effect, the stick and the debug cursor.
 		[Fact]
 		public void Options_FollowTheIni()
 		{
@@ -88,7 +88,7 @@ namespace GTA_5_HUD.Tests
 			Assert.Contains(Host.Drawing, d => d.Kind == "line");
 		}
 
-		// Job 7: the bars of the highlighted gun come from the loaded weapon data, eased; melee has none.
+		// The bars of the highlighted gun come from the loaded weapon data, eased; melee has none.
 		[Fact]
 		public void Bars_FollowTheHighlightedGunsLoadedValues()
 		{
@@ -115,7 +115,7 @@ namespace GTA_5_HUD.Tests
 			Assert.Equal(1.5f, s.Bars[0], 4);
 		}
 
-		// Job 3: hold mode, with the cursor or the flick.
+		// Hold mode, with the cursor or the flick.
 		[Theory]
 		[InlineData(true, false)]
 		[InlineData(false, false)]
@@ -136,7 +136,7 @@ namespace GTA_5_HUD.Tests
 			Assert.False(s.WheelDrawn);
 		}
 
-		// Job 4: toggle mode, also with Shift held.
+		// Toggle mode, also with Shift held.
 		[Fact]
 		public void ToggleMode_OnePressOpens_TheNextGives()
 		{
@@ -153,7 +153,7 @@ namespace GTA_5_HUD.Tests
 			Assert.False(s.WheelDrawn);
 		}
 
-		// Job 5: the controller, holding the button or toggling it.
+		// The controller, holding the button or toggling it.
 		[Theory]
 		[InlineData(false)]
 		[InlineData(true)]
@@ -172,7 +172,7 @@ namespace GTA_5_HUD.Tests
 			Assert.False(s.WheelDrawn);
 		}
 
-		// Job 11: shooting while the wheel is open gives at once, whichever way it was opened.
+		// Shooting while the wheel is open gives at once, whichever way it was opened.
 		[Theory]
 		[InlineData(false)]
 		[InlineData(true)]
@@ -193,7 +193,7 @@ namespace GTA_5_HUD.Tests
 			Assert.Equal(1f, Game.TimeScale);
 		}
 
-		// Job 12: no wheel while dead; in a vehicle with switching there off, the key switches without it.
+		// No wheel while dead; in a vehicle with switching there off, the key switches without it.
 		[Fact]
 		public void Safety_NoWheelWhenDead_AndInAVehicleTheKeySwitchesWithoutIt()
 		{
@@ -213,7 +213,7 @@ namespace GTA_5_HUD.Tests
 			Assert.False(s.WheelDrawn);
 		}
 
-		// Job 2 and GIVE_WEAPONS: each slot's pick gives the weapon drawn there, all slots carrying one.
+		// Each slot's pick gives the weapon drawn there, all slots carrying one.
 		[Theory]
 		[InlineData(100, 0, Weapon.Rifle_M4)]
 		[InlineData(100, 100, Weapon.SniperRifle_M40A1)]
@@ -233,7 +233,7 @@ namespace GTA_5_HUD.Tests
 			Assert.Equal(weapon, s.InHand);
 		}
 
-		// Job 10: the drop key marks the pick red; the give then drops the weapon in hand.
+		// The drop key marks the pick red; the give then drops the weapon in hand.
 		[Fact]
 		public void Drop_MarksTheWheelRed_AndDropsTheWeaponInHand()
 		{
@@ -249,7 +249,7 @@ namespace GTA_5_HUD.Tests
 			Assert.Equal(Weapon.None, s.Ped.Weapons.inSlot(WeaponSlot.Handgun));
 		}
 
-		// Job 8: the melee type key switches the melee slot from the fist to the carried weapon.
+		// The melee type key switches the melee slot from the fist to the carried weapon.
 		[Fact]
 		public void MeleeType_SwitchesFistAndCarriedMeleeWeapon()
 		{
@@ -266,7 +266,7 @@ namespace GTA_5_HUD.Tests
 			Assert.Equal(Weapon.Melee_Knife, s.InHand);
 		}
 
-		// Job 9: in TBoGT the parachute key picks the carried parachute, and the give equips it.
+		// In TBoGT the parachute key picks the carried parachute, and the give equips it.
 		[Fact]
 		public void Parachute_KeyPicksIt_AndTheGiveEquipsIt()
 		{
